@@ -1,0 +1,25 @@
+using System.Collections;
+using UnityEngine;
+
+[System.Serializable]
+public partial class GooglePlayLink : MonoBehaviour
+{
+	public GooglePlayLink() => url = "http://adserver.example/Adverts/URL.txt";
+	public virtual void Start() => StartCoroutine(GetReady());
+	public virtual IEnumerator GetReady()
+	{
+		yield return new WaitForSeconds(0.3f);
+		WWW linker = new WWW(url);
+		yield return linker;
+		LinkGlobal.GotURL = true;
+		link = linker;
+		Debug.Log(linker.text);
+	}
+
+	public virtual void OnMouseDown()
+	{
+		if (LinkGlobal.GotURL == true && LinkGlobal.GotLandScape == true) Application.OpenURL(link.text);
+	}
+
+	public virtual void Main() {}
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+[System.Serializable]
+public class LinkGlobal : MonoBehaviour
+{
+	public virtual void Main() {}
+}
