@@ -1,9 +1,15 @@
 using System.Collections;
 using UnityEngine;
+using UnityEngine.UI;
 
 [System.Serializable]
 public partial class ChangePNGLandscape : MonoBehaviour
 {
+	public string url;
+	public WWW link;
+	public Texture2D Downloaded;
+	public RawImage LandScapeButton;
+
 	public ChangePNGLandscape() => url = "http://adserver.example/Adverts/LandscapeAd.png";
 	public virtual void Start() => StartCoroutine(GetReady());
 	public virtual IEnumerator GetReady()

@@ -1,9 +1,15 @@
 using System.Collections;
 using UnityEngine;
+using UnityEngine.UI;
 
 [System.Serializable]
 public partial class ChangePNGPortrait : MonoBehaviour
 {
+	public string url;
+	public WWW link;
+	public Texture2D DownloadedP;
+	public RawImage LandScapeButton;
+
 	public ChangePNGPortrait() => url = "http://adserver.example/Adverts/PortraitAd.png";
 	public virtual void Start() => StartCoroutine(GetReady());
 	public virtual IEnumerator GetReady()

@@ -4,6 +4,9 @@ using UnityEngine;
 [System.Serializable]
 public partial class GooglePlayLink : MonoBehaviour
 {
+	public string url;
+	public WWW link;
+
 	public GooglePlayLink() => url = "http://adserver.example/Adverts/URL.txt";
 	public virtual void Start() => StartCoroutine(GetReady());
 	public virtual IEnumerator GetReady()

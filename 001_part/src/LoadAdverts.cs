@@ -5,6 +5,16 @@ using UnityEngine.UI;
 [System.Serializable]
 public partial class LoadAdverts : MonoBehaviour
 {
+	public bool IsLandscape;
+	public bool IsPortrait;
+	public static bool Landscape;
+	public static bool Portrait;
+	public GameObject LandscapeClose;
+	public GameObject PortraitClose;
+	public GameObject LandscapeAd;
+	public GameObject PortraitAd;
+	public int open;
+
 	public LoadAdverts() => IsLandscape = true;
 
 	public virtual void Start()

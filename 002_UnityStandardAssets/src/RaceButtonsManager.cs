@@ -215,10 +215,7 @@ public class RaceButtonsManager : MonoBehaviour {
 			PreviousBest.text = "Previous Best: No Result";
 		}
 		else {
-			// The milliseconds key here differs in spelling from the key used in the no-result
-			// check. The shown time can therefore read a different entry from the one the check
-			// tested.
-			PreviousBest.text = "Previous Best: " + PlayerPrefs.GetInt("BestMinutesChallenge2").ToString("0")+":"+PlayerPrefs.GetInt("BestSecondsChallenge2").ToString("00")+":"+PlayerPrefs.GetInt("BestMillisecondsChalleneg2").ToString("0");
+			PreviousBest.text = "Previous Best: " + PlayerPrefs.GetInt("BestMinutesChallenge2").ToString("0")+":"+PlayerPrefs.GetInt("BestSecondsChallenge2").ToString("00")+":"+PlayerPrefs.GetInt("BestMillisecondsChallenge2").ToString("0");
 		}
 		WhichLevel = "Challenge2";
 		PositionText.text = string.Empty;
@@ -268,9 +265,7 @@ public class RaceButtonsManager : MonoBehaviour {
 			PreviousBest.text = "Previous Best: No Result";
 		}
 		else {
-			// The milliseconds key here is spelled differently from the one in the check above,
-			// just as in ChallengeButton2.
-			PreviousBest.text = "Previous Best: " + PlayerPrefs.GetInt("BestMinutesChallenge3").ToString("0")+":"+PlayerPrefs.GetInt("BestSecondsChallenge3").ToString("00")+":"+PlayerPrefs.GetInt("BestMillisecondsChalleneg3").ToString("0");
+			PreviousBest.text = "Previous Best: " + PlayerPrefs.GetInt("BestMinutesChallenge3").ToString("0")+":"+PlayerPrefs.GetInt("BestSecondsChallenge3").ToString("00")+":"+PlayerPrefs.GetInt("BestMillisecondsChallenge3").ToString("0");
 		}
 		WhichLevel = "Challenge3";
 		PositionText.text = string.Empty;

@@ -18,10 +18,10 @@ public class SpawnChosenCar : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("CharSelected") == 0) {
 			PlayerPrefs.SetInt ("CharSelected", 1);
 		}
-		HippyInCar = GameObject.FindGameObjectWithTag ("Dresser");
 
 		// CarSelected indexes TheCars directly, so it must stay below TheCars.Length.
 		GameObject SpawnCar = (GameObject)Instantiate (TheCars[PlayerPrefs.GetInt ("CarSelected")], SpawnCarHere.transform.position, SpawnCarHere.transform.rotation);
+		HippyInCar = GameObject.FindGameObjectWithTag ("Dresser");
 
 
 
