@@ -22,6 +22,8 @@ public abstract class GameTest : IDisposable
 		Globals.NextMarker = 1;
 		Globals.CarNumber = 1;
 		LinkGlobal.GotLandScape = LinkGlobal.GotPortrait = LinkGlobal.GotURL = LinkGlobal.AdClosed = false;
+		typeof(GoogleGPGSListener).GetField("_instanceFound", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+		GoogleGPGSAgent.DebugMode = false;
 		Console.SetOut(log);
 	}
 

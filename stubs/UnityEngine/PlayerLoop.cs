@@ -37,9 +37,10 @@ namespace UnityEngine
 		/// <summary>A prefab: an asset that is not in the scene, copied into it by Instantiate.</summary>
 		public static GameObject Prefab(string name) => new GameObject(name, true);
 
-		/// <summary>Starts the engine afresh, as a new launch of the app: no objects, time 0, no saves.</summary>
+		/// <summary>Quits and starts the engine afresh, as a new launch of the app: no objects, time 0, no saves.</summary>
 		public static void Reset()
 		{
+			foreach (var behaviour in Live()) behaviour.Disable();
 			objects.Clear(); routines.Clear(); invokes.Clear(); doomed.Clear(); later.Clear();
 			Purchasing.StoreCatalogue.Prices.Clear();
 			now = 0; frame = 0; Time.timeScale = 1;
