@@ -12,7 +12,7 @@ namespace UnityEngine.Purchasing
 		public static readonly Dictionary<string, string> Prices = new Dictionary<string, string>();
 	}
 
-	public enum ProductType { Consumable, NonConsumable, Subscription }
+	public enum ProductType { Consumable }
 	public enum InitializationFailureReason { NoProductsAvailable }
 
 	public interface IExtensionProvider { }
