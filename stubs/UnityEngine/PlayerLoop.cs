@@ -83,6 +83,7 @@ namespace UnityEngine
 				foreach (var obj in objects.Where(o => !o.kept).ToList()) Remove(obj);
 				SceneManagement.SceneManager.Activate(scene);
 			}
+			// Kept to the microsecond, so that frames of 0.02 s add up exactly.
 			now = Math.Round(now + 0.02 * Time.timeScale, 6);
 			frame++;
 		}
