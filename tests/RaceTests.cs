@@ -14,11 +14,22 @@ public class RaceTests : GameTest
 		return race;
 	}
 
-	/// <summary>Three laps with that long between markers; the rival and the player cross the finish trigger during the last lap.</summary>
-	static void RaceAgainstRival(RaceScene race, float secondsBetween, bool playerFirst)
+	/// <summary>The rival car's body, tagged as CheckPosition and the cones know it.</summary>
+	static Collider Rival()
 	{
 		var racer = Add<Collider>("Racer");
 		racer.tag = "Racer";
+		return racer;
+	}
+
+	/// <summary>The best lap saved for the level: minutes, seconds, tenths.</summary>
+	static int[] SavedBestLap(string level) =>
+		new[] { PlayerPrefs.GetInt("BestMinutes" + level), PlayerPrefs.GetInt("BestSeconds" + level), PlayerPrefs.GetInt("BestMilliseconds" + level) };
+
+	/// <summary>Three laps with that long between markers; the rival and the player cross the finish trigger during the last lap.</summary>
+	static void RaceAgainstRival(RaceScene race, float secondsBetween, bool playerFirst)
+	{
+		var racer = Rival();
 		race.CrossStartLine();
 		race.DriveLap(secondsBetween);
 		race.DriveLap(secondsBetween);
@@ -42,7 +53,7 @@ public class RaceTests : GameTest
 		Assert.Equal("Lap: 3/3", race.RaceManager.LapCounter.text);
 		Assert.False(race.Vehicle.engineRunning);
 		Assert.Equal(1f, race.Vehicle.brakeInput);
-		Assert.Equal(new[] { 0, 16, 2 }, new[] { PlayerPrefs.GetInt("BestMinutesTrack1"), PlayerPrefs.GetInt("BestSecondsTrack1"), PlayerPrefs.GetInt("BestMillisecondsTrack1") });
+		Assert.Equal(new[] { 0, 16, 2 }, SavedBestLap("Track1"));
 		Assert.Equal("0:16:2", race.RaceManager.BestLapTime.text);
 		Assert.True(race.RaceManager.RaceTimers.activeSelf);
 		PlayerLoop.Run(0.6f);
@@ -59,11 +70,11 @@ public class RaceTests : GameTest
 		var race = Start("Track1");
 		race.CrossStartLine();
 		race.DriveLap(4.5f);
-		Assert.Equal(new[] { 0, 17, 0 }, new[] { PlayerPrefs.GetInt("BestMinutesTrack1"), PlayerPrefs.GetInt("BestSecondsTrack1"), PlayerPrefs.GetInt("BestMillisecondsTrack1") });
+		Assert.Equal(new[] { 0, 17, 0 }, SavedBestLap("Track1"));
 		race.DriveLap(4.3f);
-		Assert.Equal(new[] { 0, 17, 0 }, new[] { PlayerPrefs.GetInt("BestMinutesTrack1"), PlayerPrefs.GetInt("BestSecondsTrack1"), PlayerPrefs.GetInt("BestMillisecondsTrack1") });
+		Assert.Equal(new[] { 0, 17, 0 }, SavedBestLap("Track1"));
 		race.DriveLap(4.2f);
-		Assert.Equal(new[] { 0, 16, 8 }, new[] { PlayerPrefs.GetInt("BestMinutesTrack1"), PlayerPrefs.GetInt("BestSecondsTrack1"), PlayerPrefs.GetInt("BestMillisecondsTrack1") });
+		Assert.Equal(new[] { 0, 16, 8 }, SavedBestLap("Track1"));
 	}
 
 	[Fact]
@@ -111,8 +122,7 @@ public class RaceTests : GameTest
 	public void APositionCountsOnlyAfterTheDelayAndASecondPlaceNeverReplacesAFirst()
 	{
 		var race = Start("Race1");
-		var racer = Add<Collider>("Racer");
-		racer.tag = "Racer";
+		var racer = Rival();
 		race.CrossStartLine();
 		PlayerLoop.Run(1);
 		race.CheckPosition.gameObject.SendMessage("OnTriggerEnter", racer);
@@ -175,8 +185,7 @@ public class RaceTests : GameTest
 		var cone = Add<Cone>("Cone");
 		race.CrossStartLine();
 		PlayerLoop.Run(1);
-		var racer = Add<Collider>("Racer");
-		racer.tag = "Racer";
+		var racer = Rival();
 		cone.gameObject.SendMessage("OnCollisionEnter", new Collision(racer));
 		PlayerLoop.Run(0);
 		Assert.True(race.Vehicle.engineRunning);
