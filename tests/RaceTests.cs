@@ -209,10 +209,12 @@ public class RaceTests : GameTest
 		Load("Race3");
 		var night = RaceScene.Build("Race3");
 		var rival = new GameObject("Rival") { tag = "RacerCar" }.AddComponent<RCCCarControllerV2>();
+		var rivalBody = Rival().gameObject.AddComponent<Renderer>();
 		PlayerLoop.Run(0);
 		Assert.True(night.Vehicle.headLightsOn);
 		Assert.True(rival.headLightsOn);
 		Assert.Equal("Mobile/VertexLit", night.Body.GetComponent<Renderer>().material.shader.name);
+		Assert.Equal("Mobile/VertexLit", rivalBody.material.shader.name);
 	}
 
 	[Fact]

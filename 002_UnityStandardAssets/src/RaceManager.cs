@@ -103,7 +103,7 @@ public class RaceManager : MonoBehaviour {
 		}
 		if (SceneManager.GetActiveScene().name == "Race3") {
 			RacerBodyLarge.GetComponent<RCCCarControllerV2>().headLightsOn = true;
-			rendd = CarBody.GetComponent<Renderer> ();
+			rendd = RacerBody.GetComponent<Renderer> ();
 			shader1 = Shader.Find ("Mobile/VertexLit");
 			rendd.material.shader = shader1;
 		}
