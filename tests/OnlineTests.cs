@@ -63,6 +63,23 @@ public class OnlineTests : GameTest
 	}
 
 	[Fact]
+	public void AnImageOrLinkThatFailsToDownloadKeepsTheAdHidden()
+	{
+		var adverts = HouseAd(portrait: false);
+		adverts.GetComponent<ChangePNGLandscape>().url = server.Address + "Adverts/Missing.png";
+		PlayerLoop.Run(0.4f);
+		Assert.False(LinkGlobal.GotLandScape || adverts.LandscapeAd.activeSelf);
+
+		Load("MainMenu");
+		adverts = HouseAd(portrait: false);
+		adverts.GetComponent<GooglePlayLink>().url = server.Address + "Adverts/Missing.txt";
+		PlayerLoop.Run(0.4f);
+		Assert.False(LinkGlobal.GotURL || adverts.LandscapeAd.activeSelf);
+		adverts.gameObject.SendMessage("OnMouseDown");
+		Assert.DoesNotContain("OpenURL", Log);
+	}
+
+	[Fact]
 	public void TheLeaderboardLogsInSubmitsTheBestScoreAndShowsTheBoard()
 	{
 		GoogleGPGSAgent.DebugMode = true;

@@ -20,8 +20,11 @@ public partial class ChangePNGLandscape : MonoBehaviour
 			WWW www = new WWW(url);
 			yield return www;
 			link = www;
-			www.LoadImageIntoTexture(Downloaded);
-			LinkGlobal.GotLandScape = true;
+			if (string.IsNullOrEmpty(www.error))
+			{
+				www.LoadImageIntoTexture(Downloaded);
+				LinkGlobal.GotLandScape = true;
+			}
 		}
 	}
 

@@ -20,8 +20,11 @@ public partial class ChangePNGPortrait : MonoBehaviour
 			WWW www = new WWW(url);
 			yield return www;
 			link = www;
-			www.LoadImageIntoTexture(DownloadedP);
-			LinkGlobal.GotLandScape = true;
+			if (string.IsNullOrEmpty(www.error))
+			{
+				www.LoadImageIntoTexture(DownloadedP);
+				LinkGlobal.GotLandScape = true;
+			}
 		}
 	}
 

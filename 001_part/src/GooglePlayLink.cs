@@ -14,7 +14,7 @@ public partial class GooglePlayLink : MonoBehaviour
 		yield return new WaitForSeconds(0.3f);
 		WWW linker = new WWW(url);
 		yield return linker;
-		LinkGlobal.GotURL = true;
+		if (string.IsNullOrEmpty(linker.error)) LinkGlobal.GotURL = true;
 		link = linker;
 		Debug.Log(linker.text);
 	}

@@ -16,11 +16,13 @@ namespace UnityEngine
 		public WWW(string url)
 		{
 			try { data = client.GetByteArrayAsync(url).GetAwaiter().GetResult(); }
-			catch (Exception e) when (e is HttpRequestException || e is InvalidOperationException || e is TaskCanceledException) { }
+			catch (Exception e) when (e is HttpRequestException || e is InvalidOperationException || e is TaskCanceledException) { error = e.Message; }
 			isDone = true;
 		}
 
 		public bool isDone { get; }
+		/// <summary>Null when the download succeeded, else what went wrong (an HTTP error status too).</summary>
+		public string error { get; }
 		/// <summary>"" when the download failed.</summary>
 		public string text => Encoding.UTF8.GetString(data);
 		public void LoadImageIntoTexture(Texture2D tex) => tex.LoadPng(data);
