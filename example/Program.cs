@@ -26,7 +26,7 @@ PlayerLoop.Run(2);
 var results = race.Results;
 Console.WriteLine("Race timers shown: " + race.RaceManager.RaceTimers.activeSelf + ", results panel shown: " + results.ResultsPanel.activeSelf);
 Console.WriteLine("Fastest lap " + results.FastestLapTimeText.text + ", medal " + results.MedalAwarded.GetComponent<UnityEngine.UI.Image>().sprite.name + ", prize " + results.PrizeFundText.text);
-PlayerLoop.Run(10);
+PlayerLoop.Run(160);
 Console.WriteLine("Cash counted up to " + results.TotalCash.text);
 
 race.Buttons.GoToMainMenu();

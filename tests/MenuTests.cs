@@ -173,7 +173,7 @@ public class MenuTests : GameTest
 		Add<TweetMe>("Tweet").Sharetweet();
 		Add<RateMe>("Rate").RateButton();
 		Assert.StartsWith("OpenURL: http://twitter.com/intent/tweet?text=I%27m+Playing+", Log);
-		Assert.Contains("&amp;url=%09&amp;related=%09&amp;lang=en\n", Log.Replace("\r", ""));
+		Assert.Contains("&url=%09&related=%09&lang=en\n", Log.Replace("\r", ""));
 		Assert.Contains("OpenURL: market://details?id=", Log);
 	}
 

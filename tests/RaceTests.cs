@@ -159,7 +159,9 @@ public class RaceTests : GameTest
 		Assert.Equal("= $1000", race.Results.TotalCash.text);
 		PlayerLoop.Run(2.7f);
 		Assert.True(race.Results.GetComponent<AudioSource>().isPlaying);
-		PlayerLoop.Run(10);
+		PlayerLoop.Run(2.9f);
+		Assert.Equal("= $1011", race.Results.TotalCash.text);
+		PlayerLoop.Run(60);
 		Assert.Equal("= $1200", race.Results.TotalCash.text);
 		Assert.Equal("$0", race.Results.PrizeFundText.text);
 		Assert.False(race.Results.GetComponent<AudioSource>().isPlaying);
@@ -168,6 +170,7 @@ public class RaceTests : GameTest
 	[Theory]
 	[InlineData("Race1", 4.5f, true, "Gold", 1000)]
 	[InlineData("Race1", 8, true, "Bronze", 200)]
+	[InlineData("Race1", 8, false, "Bronze", 0)]
 	[InlineData("Track1", 6, false, "Silver", 500)]
 	public void ThePrizeLosesTheMedalDeductionAndThreeHundredForSecondPlaceInARace(string level, float secondsBetween, bool playerFirst, string medal, int prize)
 	{

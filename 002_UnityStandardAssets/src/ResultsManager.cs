@@ -36,6 +36,7 @@ public class ResultsManager : MonoBehaviour
 	private int CashTemp;
 	public bool ClearPrefs;
 	private int DoOnce=0;
+	private int InvokeOnce=0;
 	public string Medal="Bronze";
 
 	// Use this for initialization
@@ -100,7 +101,11 @@ public class ResultsManager : MonoBehaviour
 			// Starting this every frame is allowed because DoOnce inside lets its body run only
 			// once.
 			StartCoroutine(DisplayPanel());
-			InvokeRepeating ("CountCashPrize",4,0.3f);
+			if(InvokeOnce == 0)
+			{
+				InvokeOnce = 1;
+				InvokeRepeating ("CountCashPrize",4,0.3f);
+			}
 		}
 
 		FastestLapTime = Globals.FastestLap;
@@ -138,7 +143,7 @@ public class ResultsManager : MonoBehaviour
 				if(MinusforAwards == 0)
 				{
 					MinusforAwards = 1;
-					PrizeFund = PrizeFund - 800;
+					PrizeFund = Math.Max(PrizeFund - 800, 0);
 				}
 		}
 		}
