@@ -20,7 +20,7 @@ public class SpawnChosenCar : MonoBehaviour {
 		}
 
 		// CarSelected indexes TheCars directly, so it must stay below TheCars.Length.
-		GameObject SpawnCar = (GameObject)Instantiate (TheCars[PlayerPrefs.GetInt ("CarSelected")], SpawnCarHere.transform.position, SpawnCarHere.transform.rotation);
+		Instantiate (TheCars[PlayerPrefs.GetInt ("CarSelected")], SpawnCarHere.transform.position, SpawnCarHere.transform.rotation);
 		HippyInCar = GameObject.FindGameObjectWithTag ("Dresser");
 
 

@@ -15,7 +15,7 @@ public class TestDrivePick : MonoBehaviour {
 
 		// TestDrive indexes TheCars, defaulting to 1. The copy spawns at that prefab's own
 		// position and rotation.
-		GameObject TestCar = (GameObject)Instantiate (TheCars[PlayerPrefs.GetInt ("TestDrive")], TheCars[PlayerPrefs.GetInt ("TestDrive")].transform.position, TheCars[PlayerPrefs.GetInt ("TestDrive")].transform.rotation);
+		Instantiate (TheCars[PlayerPrefs.GetInt ("TestDrive")], TheCars[PlayerPrefs.GetInt ("TestDrive")].transform.position, TheCars[PlayerPrefs.GetInt ("TestDrive")].transform.rotation);
 
 	}
 
